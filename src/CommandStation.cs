@@ -343,9 +343,13 @@ namespace DR5000
             DR5000 == null ? Enumerable.Empty<PropertyForm>()
                            : DR5000.Controls.OfType<HoverLabel>().Select(l => l.ClickForm).OfType<PropertyForm>().Distinct();
 
+        /// <summary>
+        /// Queries each group of settings once: the RailCom configuration (the Module window's,
+        /// inputs included) and LocoNet.
+        /// </summary>
         public void LoadFromDR5000()
         {
-            foreach (PropertyForm window in Windows)
+            foreach (PropertyForm window in Windows.Where(w => w is Module_Props || w is LNET_Props))
                 window.LoadFromDR5000();
         }
 
