@@ -106,12 +106,12 @@ namespace DR5000
         }
 
         /// <summary>
-        /// Only a control the user works in has the focus; values that the module sends do not
-        /// make the window dirty.
+        /// Only a control the user works in, in the open window, has the focus; values that the
+        /// module sends do not make the window dirty.
         /// </summary>
         void Control_Changed(object sender, EventArgs e)
         {
-            if ((sender as Control).ContainsFocus)
+            if (Visible && (sender as Control).ContainsFocus)
                 IsDirty = true;
         }
 

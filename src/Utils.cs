@@ -32,7 +32,12 @@ namespace DR5000
         /// </summary>
         public static void ShowPDF(string file)
         {
-            Process.Start(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), file));
+            string path = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), file);
+            // Mono does not hand a document to the desktop by itself: xdg-open does.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + path + "\"");
+            else
+                Process.Start(path);
         }
     }
 
