@@ -441,12 +441,12 @@ namespace DR5000
 
         private void hoverLabel16_Click(object sender, EventArgs e)
         {
-            Process.Start("http://www.vendor.example");
+            Utils.Open("http://www.vendor.example");
         }
 
         private void hoverLabel15_Click(object sender, EventArgs e)
         {
-            Process.Start("https://www.vendor.example/dr5088rc.html");
+            Utils.Open("https://www.vendor.example/dr5088rc.html");
         }
 
         private void Exit_Button_Click(object sender, EventArgs e)

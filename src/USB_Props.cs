@@ -787,6 +787,8 @@ namespace DR5000
 				updater.StartInfo.RedirectStandardOutput = true;
 				updater.StartInfo.RedirectStandardError = true;
 				updater.StartInfo.UseShellExecute = false;
+				// Process_Data writes the updater's lines to the status box: they arrive on the GUI thread.
+				updater.SynchronizingObject = this;
 				if (updater.Start())
 				{
 					updater.PriorityClass = ProcessPriorityClass.Idle;

@@ -32,12 +32,19 @@ namespace DR5000
         /// </summary>
         public static void ShowPDF(string file)
         {
-            string path = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), file);
-            // Mono does not hand a document to the desktop by itself: xdg-open does.
+            Open(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), file));
+        }
+
+        /// <summary>
+        /// Hands a web address or a document to the desktop's browser or viewer.
+        /// </summary>
+        public static void Open(string target)
+        {
+            // Mono's Process.Start does not hand anything to the desktop by itself: xdg-open does.
             if (Environment.OSVersion.Platform == PlatformID.Unix)
-                Process.Start("xdg-open", "\"" + path + "\"");
+                Process.Start("xdg-open", "\"" + target + "\"");
             else
-                Process.Start(path);
+                Process.Start(target);
         }
     }
 

@@ -64,18 +64,23 @@ namespace DR5088.Tests
         }
 
         [Fact]
-        public void Manual_IsHandedToTheDesktop()
+        public void LinksAndManual_AreHandedToTheDesktop()
         {
             Ui.NewStation();
             DR5000_Main main = Ui.Show(new DR5000_Main());
             string opened = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "desktop", "opened");
             File.Delete(opened);
 
-            Ui.AsProgram(() => Ui.Call(Ui.Get<HoverLabel>(main, "OpenManual_Label"), "OnClick", EventArgs.Empty));
+            Ui.AsProgram(() =>
+            {
+                foreach (string area in new[] { "Lorlatra_Label", "DR5000_Label", "OpenManual_Label" })
+                    Ui.Call(Ui.Get<HoverLabel>(main, area), "OnClick", EventArgs.Empty);
+            });
 
-            Assert.True(Ui.WaitFor(() => File.Exists(opened)));
             string manual = Path.Combine(Path.GetDirectoryName(typeof(DR5000_Main).Assembly.Location), "DR5088RC Manual.pdf");
-            Assert.Equal(manual, File.ReadAllText(opened).Trim());
+            string[] expected = { "http://www.vendor.example", "https://www.vendor.example/dr5088rc.html", manual };
+            Assert.True(Ui.WaitFor(() => File.Exists(opened) && File.ReadAllLines(opened).Length == 3));
+            Assert.Equal(expected.OrderBy(t => t), File.ReadAllLines(opened).OrderBy(t => t));
             Assert.True(File.Exists(manual));
             Ui.Close(main);
         }

@@ -25,7 +25,7 @@ namespace DR5088.Tests
         public void FirmwareUpdateInDemoMode_RunsTheUpdaterAndReportsItsResult()
         {
             Ui.NewStation();
-            using (USB_Props usb = new USB_Props())
+            using (USB_Props usb = Ui.Show(new USB_Props()))
             {
                 bool updated = false;
                 Ui.AsProgram(() => updated = usb.UpdateFirmware(true));
