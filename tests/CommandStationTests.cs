@@ -8,28 +8,6 @@ namespace DR5088.Tests
     public class CommandStationTests
     {
         [Fact]
-        public void Connect_ReadsVersionSerialAndConfiguration()
-        {
-            using (StandIn device = new StandIn())
-            {
-                CommandStation station = Ui.NewStation();
-                station.COMPortName = device.Port;
-                Assert.True(station.OpenCOMPort(true));
-
-                station.WriteCOMPort("DR.Q:V", "[DEM]");
-                station.WriteCOMPort("DR.Q:P", "[DEM]");
-                // The stand-in stores the pairs and answers with its whole configuration.
-                station.WriteCOMPort("DR.C:RC MO 7 BAG 40", "[DEM]");
-
-                Assert.True(Ui.WaitFor(() => station.Version == "1.0.5" && station.SerialNumber == "00012345"
-                                             && station.rc.ModuleNumber == 7 && station.rc.Global.BlockAddress == 40));
-                Assert.False(station.IsDemo);
-                Assert.Contains("[TX] DR.Q:V", Ui.LogSince(0));
-                Assert.Contains("[RX] DR.V:1.0.5", Ui.LogSince(0));
-            }
-        }
-
-        [Fact]
         public void DemoMode_OnlyLogsCommands()
         {
             CommandStation station = Ui.NewStation();

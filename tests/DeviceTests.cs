@@ -24,6 +24,11 @@ namespace DR5088.Tests
                 Assert.Equal(new[] { "DR.U:O", "DR.Q:V", "DR.Q:P", "DR.Q:C:RC" }, device.Received);
                 Assert.True(Ui.WaitFor(() => station.Version == "1.0.5"));
                 Assert.Contains(Ui.LogSince(0), line => line.StartsWith("[RX] DR.C:RC MO 1 "));
+
+                // The stand-in stores the pairs and answers with its whole configuration.
+                station.WriteCOMPort("DR.C:RC MO 7 BAG 40", "[DEM]");
+                Assert.True(Ui.WaitFor(() => station.rc.ModuleNumber == 7 && station.rc.Global.BlockAddress == 40));
+                Assert.Contains("[TX] DR.C:RC MO 7 BAG 40", Ui.LogSince(0));
                 Ui.Close(main);
             }
         }
