@@ -142,6 +142,7 @@ namespace DR5000
         // The choice is stored so it outlasts the restart that follows. Other settings are already
         // applied by the base call.
         DR5000.Program.DR5000Key.SetValue("Language", (Language.SelectedItem as CultureInfo).Name);
+        DR5000.Program.DR5000Key.Flush();
         Application.Restart();
       }
     }

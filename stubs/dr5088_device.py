@@ -66,10 +66,12 @@ def command(line):
     elif line == "DR.Q:C:RC":
         send_config()
     elif words[0] == "DR.C:RC":
+        stored = []
         for key, value in zip(words[1::2], words[2::2]):
             if key in config and value.isdigit():
                 config[key] = int(value)
-        send_config()
+                stored.append("%s %d" % (key, config[key]))
+        send(" ".join(["DR.C:RC"] + stored))
     elif line == "DR.Q:C:LN":
         send("DR.C:LN RR %d" % rr)
     elif words[:2] == ["DR.C:LN", "RR"] and len(words) == 3 and words[2].isdigit():
