@@ -101,10 +101,11 @@ namespace DR5000
             {
                 try
                 {
-                    FileStream fs = File.Create(prompt ? SaveFileDialog.FileName : filename == null ? SaveFileDialog.FileName : filename);
-                    System.Xml.Serialization.XmlSerializer ser = new System.Xml.Serialization.XmlSerializer(typeof(CommandStation));
-                    ser.Serialize(fs, CommandStation.Instance);
-                    fs.Close();
+                    using (FileStream fs = File.Create(prompt ? SaveFileDialog.FileName : filename == null ? SaveFileDialog.FileName : filename))
+                    {
+                        System.Xml.Serialization.XmlSerializer ser = new System.Xml.Serialization.XmlSerializer(typeof(CommandStation));
+                        ser.Serialize(fs, CommandStation.Instance);
+                    }
                     // The next import dialog then offers the file name last used in the save
                     // dialog.
                     OpenFileDialog.FileName = SaveFileDialog.FileName;
@@ -131,10 +132,11 @@ namespace DR5000
             {
                 try
                 {
-                    FileStream fs = File.OpenRead(prompt ? OpenFileDialog.FileName : filename == null ? OpenFileDialog.FileName : filename);
-                    System.Xml.Serialization.XmlSerializer ser = new System.Xml.Serialization.XmlSerializer(typeof(CommandStation));
-                    CommandStation.Instance = (ser.Deserialize(fs) as CommandStation);
-                    fs.Close();
+                    using (FileStream fs = File.OpenRead(prompt ? OpenFileDialog.FileName : filename == null ? OpenFileDialog.FileName : filename))
+                    {
+                        System.Xml.Serialization.XmlSerializer ser = new System.Xml.Serialization.XmlSerializer(typeof(CommandStation));
+                        CommandStation.Instance = (ser.Deserialize(fs) as CommandStation);
+                    }
                     CommandStation.Instance.SaveToDR5000();
 
                     return true;
@@ -331,7 +333,7 @@ namespace DR5000
                 
                 // The window is placed at the screen's left edge and centred only vertically.
                 Location = new System.Drawing.Point(Screen.GetBounds(this).X,
-                                                    (Screen.GetBounds(this).Height - this.Size.Height) / 2);
+                                                    Screen.GetBounds(this).Y + (Screen.GetBounds(this).Height - this.Size.Height) / 2);
 
                 float scale = sx < sy ? sx : sy;
 

@@ -339,7 +339,7 @@ namespace DR5000
                     // The reporting loco comes first. It is removed from the dictionary before the
                     // others are appended, so it is never listed twice. It is re-added on arrival,
                     // which also refreshes its direction.
-                    string text = new Loco(address, polarity).ToString();
+                    string text;
 
                     // for each of the 16 sections
                     for (int i = 0; i < 16; i++)
@@ -350,6 +350,7 @@ namespace DR5000
                         // if the feedback address matches the block address of the input
                         if (feedback == RCInput.BlockAddress - 1)
                         {
+                            text = new Loco(address, polarity).ToString();
                             // if the loco exists, remove it
                             if (inputs[i].locos.ContainsKey(address))
                                 inputs[i].locos.Remove(address);
@@ -379,6 +380,7 @@ namespace DR5000
                     // if the feedback address matches the block address of the input
                     if (feedback == CommandStation.Instance.rc.Global.BlockAddress - 1)
                     {
+                        text = new Loco(address, polarity).ToString();
                         // if the loco exists, remove it
                         if (inputs[16].locos.ContainsKey(address))
                             inputs[16].locos.Remove(address);

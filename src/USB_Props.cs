@@ -299,7 +299,7 @@ namespace DR5000
 		{
 			// Only the unit currently selected in the combo is handled here. Other removals fall
 			// through to DisconnectOtherDevID.
-			if (devId.StartsWith("USB\\" + VIDPID_5XXX) && devId.EndsWith(this.DR5000_Combo.SelectedItem as string))
+			if (devId.StartsWith("USB\\" + VIDPID_5XXX) && this.DR5000_Combo.SelectedItem != null && devId.EndsWith(this.DR5000_Combo.SelectedItem as string))
 			{
 				CommandStation.Instance.Log("\r\nDR5088-" + devId.Substring(devId.LastIndexOf('\\') + 1) + " Disconnected\r\n\n");
 				// DR5xxx itself disconnected
@@ -562,8 +562,8 @@ namespace DR5000
 		/// <param name="sernum">serial number</param>
 		private void GetParentIdPrefix(string sernum)
 		{
-			RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Enum\USB\" + VIDPID_5XXX + @"\" + sernum);
-			ParentIdPrefix = key.GetValue("ParentIdPrefix") as string;
+			using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Enum\USB\" + VIDPID_5XXX + @"\" + sernum))
+				ParentIdPrefix = key.GetValue("ParentIdPrefix") as string;
 			// Without a ParentIdPrefix, the interface keys are named after the serial number.
 			if (string.IsNullOrEmpty(this.ParentIdPrefix)) this.ParentIdPrefix = sernum;
 		}
@@ -579,10 +579,10 @@ namespace DR5000
 			// SYSTEM\CurrentControlSet\Enum\USB\VID_03EB&PID_245B&MI_02\7&abc&0&0002\Device
 			// Parameters. With an empty mi, both interface suffixes are left out.
 			string key = @"SYSTEM\CurrentControlSet\Enum\USB\" + VIDPID_5XXX + (string.IsNullOrEmpty(mi) ? "" : "&MI_" + mi) + @"\" + this.ParentIdPrefix + (string.IsNullOrEmpty(mi) ? "" : "&00" + mi) + @"\Device Parameters";
-			RegistryKey rk = Registry.LocalMachine.OpenSubKey(key);
 			// Returns "" when the key is missing and null when the key has no PortName, so callers
 			// test with IsNullOrEmpty.
-			return rk == null ? "" : rk.GetValue("PortName") as string;
+			using (RegistryKey rk = Registry.LocalMachine.OpenSubKey(key))
+				return rk == null ? "" : rk.GetValue("PortName") as string;
 		}
 
 		/// <summary>
@@ -751,7 +751,7 @@ namespace DR5000
 				if (!string.IsNullOrEmpty(CommandStation.Instance.COMPortName))
 				{
                     bool programmerInserted = false;
-					double startTime = DateTime.Now.TimeOfDay.TotalSeconds;
+					DateTime startTime = DateTime.UtcNow;
 					// wait until DR5000 entered FW update mode
 					while (!programmerInserted)
 					{
@@ -760,7 +760,7 @@ namespace DR5000
 						// after 10 s.
 						programmerInserted = this.ProgrammerInserted.WaitOne(silent ? 10500 : 50);
 						if (!silent) Application.DoEvents();
-						if (DateTime.Now.TimeOfDay.TotalSeconds - startTime > 10)
+						if ((DateTime.UtcNow - startTime).TotalSeconds > 10)
 						{
 							break;
 						}
@@ -792,7 +792,7 @@ namespace DR5000
 				if (updater.Start())
 				{
 					updater.PriorityClass = ProcessPriorityClass.Idle;
-					double startTime = DateTime.Now.TimeOfDay.TotalSeconds;
+					DateTime startTime = DateTime.UtcNow;
 					// signal firmware updater started
 					CommandStation.Instance.Log("[FWU] Firmware Update started\n");
 					// tell process data received routine that we are in silent mode
@@ -812,7 +812,7 @@ namespace DR5000
 						// is killed and false is returned.
 						if (!silent && !this.InvokeRequired) Application.DoEvents(); // timeout doesn't work for OnError/OnOutput events
 						else updater.WaitForExit(1000);
-						if (DateTime.Now.TimeOfDay.TotalSeconds - startTime > 60)
+						if ((DateTime.UtcNow - startTime).TotalSeconds > 60)
 						{
 							if (!updater.HasExited) updater.Kill();
 							MessageBox.Show("Update took too long ( more than 60 seconds ), \n\nterminated " + updater.StartInfo.FileName, "DR5088", MessageBoxButtons.OK, MessageBoxIcon.Stop);

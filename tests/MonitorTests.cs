@@ -113,6 +113,17 @@ namespace DR5088.Tests
                 Assert.Equal("", Label(monitor, "RC1_1_TX").Text);
                 Assert.Equal(Color.RoyalBlue, Label(monitor, "RC1_1_BL").BackColor);
                 Assert.Empty(Locos(monitor, 5));
+
+                // Two units plugged in and none chosen yet: the one unplugged is handled as the
+                // removal of a unit not in use, as WMI's removal event does, which clears it too.
+                station.Receive("[RC1] F:5 0 3 >");
+                using (USB_Props usb = new USB_Props())
+                {
+                    Ui.Get<ComboBox>(usb, "DR5000_Combo").Items.AddRange(new object[] { "00012345", "00054321" });
+                    string unit = @"USB\VID_03EB&PID_245B\00054321";
+                    if (!(bool)Ui.Call(usb, "DisconnectOwnDevID", unit)) Ui.Call(usb, "DisconnectOtherDevID", unit);
+                }
+                Assert.Equal("", Label(monitor, "RC1_1_TX").Text);
             }
         }
     }

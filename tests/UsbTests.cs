@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using DR5000;
 using Xunit;
@@ -34,6 +35,20 @@ namespace DR5088.Tests
                 Assert.True(Ui.WaitFor(() => CommandStation.Instance.LogText.ToString().Contains("[FWU] Programming done.  Thank you.")));
                 Assert.Contains("[FWU] 16 bytes of application written", Ui.LogSince(0));
                 Assert.Contains("[FWU] Firmware Update successfull !", Ui.LogSince(0));
+
+                // Run from its button, and confirmed, the updater's lines reach the status box on
+                // the window's thread: elsewhere they would throw.
+                bool check = Control.CheckForIllegalCrossThreadCalls;
+                Control.CheckForIllegalCrossThreadCalls = true;
+                using (Timer yes = new Timer { Interval = 100, Enabled = true })
+                {
+                    yes.Tick += (s, e) => Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<Button>()).FirstOrDefault(b => b.Text == "Yes")?.PerformClick();
+                    try { Ui.AsProgram(() => updated = usb.UpdateFirmware()); }
+                    finally { Control.CheckForIllegalCrossThreadCalls = check; }
+                }
+                Assert.True(updated);
+                Assert.Contains("Programming done.  Thank you.\r\n", Ui.Get<TextBox>(usb, "programUpdateStatus").Text);
+                Assert.EndsWith("Firmware Update successfull !", Ui.Get<TextBox>(usb, "programUpdateStatus").Text);
             }
         }
 
