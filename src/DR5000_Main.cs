@@ -441,12 +441,12 @@ namespace DR5000
             this.ResumeLayout();
         }
 
-        private void hoverLabel16_Click(object sender, EventArgs e)
+        private void Lorlatra_Label_Click(object sender, EventArgs e)
         {
             Utils.Open("http://www.vendor.example");
         }
 
-        private void hoverLabel15_Click(object sender, EventArgs e)
+        private void DR5000_Label_Click(object sender, EventArgs e)
         {
             Utils.Open("https://www.vendor.example/dr5088rc.html");
         }
@@ -722,7 +722,7 @@ namespace DR5000
             this.Lorlatra_Label.Cursor = System.Windows.Forms.Cursors.Hand;
             this.Lorlatra_Label.Name = "Lorlatra_Label";
             this.Lorlatra_Label.Skew = 3;
-            this.Lorlatra_Label.Click += new System.EventHandler(this.hoverLabel16_Click);
+            this.Lorlatra_Label.Click += new System.EventHandler(this.Lorlatra_Label_Click);
             // 
             // DR5000_Label
             // 
@@ -732,7 +732,7 @@ namespace DR5000
             this.DR5000_Label.Cursor = System.Windows.Forms.Cursors.Hand;
             this.DR5000_Label.Name = "DR5000_Label";
             this.DR5000_Label.Skew = 5;
-            this.DR5000_Label.Click += new System.EventHandler(this.hoverLabel15_Click);
+            this.DR5000_Label.Click += new System.EventHandler(this.DR5000_Label_Click);
             // 
             // SaveFileDialog
             // 

@@ -160,7 +160,7 @@ namespace DR5000
       DR5000.Program.DR5000Key.SetValue("LoggingVisible", log.Visible.ToString());
     }
 
-    private void Control_Props_VisibleChanged(object sender, EventArgs e)
+    private void logWindow_VisibleChanged(object sender, EventArgs e)
     {
       // In case it got closed by some other mean
       if (Visible && log != null)
@@ -364,7 +364,7 @@ namespace DR5000
       this.TheTooltip.SetToolTip(this.logWindow, resources.GetString("logWindow.ToolTip"));
       this.logWindow.UseVisualStyleBackColor = true;
       this.logWindow.CheckedChanged += new System.EventHandler(this.logWindow_CheckedChanged);
-      this.logWindow.VisibleChanged += new System.EventHandler(this.Control_Props_VisibleChanged);
+      this.logWindow.VisibleChanged += new System.EventHandler(this.logWindow_VisibleChanged);
       // 
       // label13
       // 

@@ -401,10 +401,10 @@ namespace DR5000
 					// USB device is in Firmware Update mode
 					if (isDR5xFWUpdate)
 					{
-						string ButeName = obj["Description"] as string;
+						string deviceName = obj["Description"] as string;
 						// Without a Description, a generic name and the update-mode note are
 						// logged.
-						CommandStation.Instance.Log((ButeName ?? "DR5xxx") + " Connected" + (ButeName == null ? " in FW update mode" : "") + "\n");
+						CommandStation.Instance.Log((deviceName ?? "DR5xxx") + " Connected" + (deviceName == null ? " in FW update mode" : "") + "\n");
 						// Releases the wait loop in UpdateFirmware. This is set for any of the
 						// three update-mode IDs, whatever their class GUID.
 						this.ProgrammerInserted.Set();
@@ -447,8 +447,8 @@ namespace DR5000
 					// USB device in Firmware Update mode was disconnected
 					if (isDR5xFWUpdate)
 					{
-						string ButeName = obj["Description"] as string;
-						CommandStation.Instance.Log("\n" + (ButeName ?? "DR5xxx") + " Disconnected" + (ButeName == null ? " from FW update mode" : ""));
+						string deviceName = obj["Description"] as string;
+						CommandStation.Instance.Log("\n" + (deviceName ?? "DR5xxx") + " Disconnected" + (deviceName == null ? " from FW update mode" : ""));
 					}
 					break;
 				default:
