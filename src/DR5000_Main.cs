@@ -315,8 +315,8 @@ namespace DR5000
                 // For example, with orgSize 800×400 on a 1920×1080 screen, sx is 2.4 and sy is
                 // 2.7. The smaller, 2.4, wins: the window becomes 1920×960 at y = 60, and children
                 // scale by 2.4.
-                float sx = (float)(Screen.GetBounds(this).Width) / (float)orgSize.Width;
-                float sy = (float)(Screen.GetBounds(this).Height) / (float)orgSize.Height;
+                float sx = (float)Screen.GetBounds(this).Width / orgSize.Width;
+                float sy = (float)Screen.GetBounds(this).Height / orgSize.Height;
 
                 // The current location is saved so the restore branch can return to it.
                 orgLocation = Location;
@@ -345,47 +345,47 @@ namespace DR5000
                     HoverButton hb = c as HoverButton;
                     if (hb != null)
                     {
-                        hb.Location = new System.Drawing.Point((int)((float)hb.orgLocation.Value.X * scale),
-                                                                (int)((float)hb.orgLocation.Value.Y * scale));
-                        hb.Size = new System.Drawing.Size((int)((float)hb.orgSize.Value.Width * scale),
-                                                                (int)((float)hb.orgSize.Value.Height * scale));
+                        hb.Location = new System.Drawing.Point((int)(hb.orgLocation.Value.X * scale),
+                                                                (int)(hb.orgLocation.Value.Y * scale));
+                        hb.Size = new System.Drawing.Size((int)(hb.orgSize.Value.Width * scale),
+                                                                (int)(hb.orgSize.Value.Height * scale));
                     }
 
                     HoverLabel hl = c as HoverLabel;
                     if (hl != null)
                     {
-                        hl.Location = new System.Drawing.Point((int)((float)hl.orgLocation.Value.X * scale),
-                                                                (int)((float)hl.orgLocation.Value.Y * scale));
+                        hl.Location = new System.Drawing.Point((int)(hl.orgLocation.Value.X * scale),
+                                                                (int)(hl.orgLocation.Value.Y * scale));
 
-                        hl.Size = new System.Drawing.Size((int)((float)hl.orgSize.Value.Width * scale),
-                                                                (int)((float)hl.orgSize.Value.Height * scale));
+                        hl.Size = new System.Drawing.Size((int)(hl.orgSize.Value.Width * scale),
+                                                                (int)(hl.orgSize.Value.Height * scale));
 
-                        hl.Skew = (int)((float)(hl.orgSkew.Value) * scale);
+                        hl.Skew = (int)(hl.orgSkew.Value * scale);
                     }
                     
                     AutoLabel al = c as AutoLabel;
                     if (al != null)
                     {
-                        al.Location = new System.Drawing.Point((int)((float)al.orgLocation.Value.X * scale),
-                                                                (int)((float)al.orgLocation.Value.Y * scale));
-                        al.Size = new System.Drawing.Size((int)((float)al.orgSize.Value.Width * scale),
-                                                                (int)((float)al.orgSize.Value.Height * scale));
+                        al.Location = new System.Drawing.Point((int)(al.orgLocation.Value.X * scale),
+                                                                (int)(al.orgLocation.Value.Y * scale));
+                        al.Size = new System.Drawing.Size((int)(al.orgSize.Value.Width * scale),
+                                                                (int)(al.orgSize.Value.Height * scale));
                         // The font is rebuilt at 16 px × scale. Pixel units keep the text tied to
                         // the picture scale, and AutoScaleMode is None.
                         al.Font = new System.Drawing.Font("Tahoma",
                                                             16.0f * scale,
                                                             System.Drawing.FontStyle.Bold,
                                                             System.Drawing.GraphicsUnit.Pixel,
-                                                            ((byte)(0)));
+                                                            0);
                     }
 
                     ValuePanel vp = c as ValuePanel;
                     if (vp != null)
                     {
-                        vp.Location = new System.Drawing.Point((int)((float)vp.orgLocation.Value.X * scale),
-                                                                (int)((float)vp.orgLocation.Value.Y * scale));
-                        vp.Size = new System.Drawing.Size((int)((float)vp.orgSize.Value.Width * scale),
-                                                                (int)((float)vp.orgSize.Value.Height * scale));
+                        vp.Location = new System.Drawing.Point((int)(vp.orgLocation.Value.X * scale),
+                                                                (int)(vp.orgLocation.Value.Y * scale));
+                        vp.Size = new System.Drawing.Size((int)(vp.orgSize.Value.Width * scale),
+                                                                (int)(vp.orgSize.Value.Height * scale));
                     }
                 }
 
@@ -424,7 +424,7 @@ namespace DR5000
                                                             16F,
                                                             System.Drawing.FontStyle.Bold,
                                                             System.Drawing.GraphicsUnit.Pixel,
-                                                            ((byte)(0)));
+                                                            0);
                     }
 
                     ValuePanel vp = c as ValuePanel;
